@@ -12,7 +12,7 @@ namespace admob
     public class Admob
     {
         static Admob instance;
-        public string bannerId, interstitialId;
+        public string interstitialId;
         public bool interstitialLoaded;
         public int interstitialsShown;
         /// <summary>The native banners on screen, by name.</summary>
@@ -22,7 +22,6 @@ namespace admob
 
         public void initAdmob(string bannerID, string fullID)
         {
-            bannerId = bannerID;
             interstitialId = fullID;
         }
 

@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public string tag => gameObject.tag;
-        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
     public class MonoBehaviour : Component { }
